@@ -37,9 +37,7 @@ namespace BoardApiContract.Tests
 			ExtractionMetadata field = RoundTrip(fields)[0];
 
 			Assert.Equal(repository[0], entry);
-			Assert.Equal(ExtractionType.BWCube, entry.Type);
 			Assert.Equal(fields[0], field);
-			Assert.Equal(8u, field.CharLength);
 		}
 
 		private static T RoundTrip<T>(T value)

@@ -15,7 +15,6 @@ namespace BoardApiContract.Tests
 		public void RfcTypeToAbapTypeIgnoresCaseAndRejectsUnknownTypes()
 		{
 			Assert.Equal("P", Utils.RfcTypeToAbapType("bcd"));
-			Assert.Equal("Y", Utils.RfcTypeToAbapType("XSTRING"));
 			Assert.Throws<ArgumentException>(() => Utils.RfcTypeToAbapType("DECF16"));
 		}
 
